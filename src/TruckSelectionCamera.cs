@@ -49,9 +49,9 @@ public class TruckSelectionCamera : MonoBehaviour
         }
         // The name is "Monster" plus truck plus "(Clone)", so truck 1 gives "Monster1(Clone)". If
         // nothing matches, the previous target is kept.
-        if (GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Monster", (object)TruckSelectionCamera.truck), "(Clone)")))
+        if (GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Monster", TruckSelectionCamera.truck), "(Clone)")))
         {
-            this.target = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Monster", (object)TruckSelectionCamera.truck), "(Clone)")).transform;
+            this.target = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Monster", TruckSelectionCamera.truck), "(Clone)")).transform;
         }
     }
 
