@@ -85,13 +85,11 @@ public class TruckSelectionCamera : MonoBehaviour
             return;
         }
         this.transform.position = new Vector3(this.x, this.y, this.z);
-        int tiltX = 20;
         Vector3 eulerAngles = this.transform.eulerAngles;
-        eulerAngles.x = (float)tiltX;
+        eulerAngles.x = 20f;
         this.transform.eulerAngles = eulerAngles;
-        int yaw = 0;
         Vector3 eulerAngles2 = this.transform.eulerAngles;
-        eulerAngles2.y = (float)yaw;
+        eulerAngles2.y = 0f;
         this.transform.eulerAngles = eulerAngles2;
     }
 }
