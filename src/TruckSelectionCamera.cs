@@ -88,8 +88,8 @@ public class TruckSelectionCamera : MonoBehaviour
         Vector3 eulerAngles = this.transform.eulerAngles;
         eulerAngles.x = 20f;
         this.transform.eulerAngles = eulerAngles;
-        Vector3 eulerAngles2 = this.transform.eulerAngles;
-        eulerAngles2.y = 0f;
-        this.transform.eulerAngles = eulerAngles2;
+        Vector3 facingAngles = this.transform.eulerAngles;
+        facingAngles.y = 0f;
+        this.transform.eulerAngles = facingAngles;
     }
 }
